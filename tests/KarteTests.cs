@@ -1,0 +1,70 @@
+using System;
+using System.Windows.Forms;
+using NorriTix;
+using Xunit;
+
+namespace ZenreTix.Tests
+{
+    public class KarteTests : InTempFolder
+    {
+        [Fact]
+        public void AddedRecordShowsStatusAndPriorityAsTextAndIsSaved()
+        {
+            Vehicle v = ReadyVehicle(6);
+            frmKarteList list = new frmKarteList(v);
+            list.Show();
+
+            new Dialogs().On<frmKarteEdit>(edit =>
+            {
+                Assert.Equal(new[] { 0, 0 }, new[] { edit.cmbTroubleStatus.SelectedIndex, edit.cmbTroublePriority.SelectedIndex });
+                edit.fbxTroubleOdd.Text = "20500";
+                edit.txtTroubleOutline.Text = "ブレーキ鳴き";
+                edit.cmbTroubleStatus.SelectedIndex = 2;
+                edit.cmbTroublePriority.SelectedIndex = 1;
+                edit.fbxPartsCosts.Text = "4000";
+                edit.fbxRepairCosts.Text = "3000";
+                edit.fbxTotalCosts.Text = "7000";
+                Click(edit, "btnOK");
+            }).Run(() => Click(list, "btnAdd"));
+
+            VelbeTor grid = Find<VelbeTor>(list, "dgvKarte");
+            Assert.Equal(new[] { "20500.0", "ブレーキ鳴き", "完了", "通常", "4000", "3000", "7000" },
+                new[] { Cell(grid, 0, 2), Cell(grid, 0, 3), Cell(grid, 0, 5), Cell(grid, 0, 6), Cell(grid, 0, 11), Cell(grid, 0, 12), Cell(grid, 0, 13) });
+            Assert.Equal(1, ReadyVehicle(6).KarteCount);
+        }
+
+        [Fact]
+        public void EditShowsTheRowAndAnEmptyOutlineIsRefusedWithTheValuesKept()
+        {
+            Vehicle v = ReadyVehicle(6);
+            v.AddKarteData(3, new DateTime(2026, 2, 3), 100, "異音", "詳細", 1, 2, "原因", new DateTime(2026, 2, 10), 150, "対応", 10, 20, 30);
+            frmKarteList list = new frmKarteList(v);
+            list.Show();
+            SelectRow(Find<VelbeTor>(list, "dgvKarte"), 0);
+
+            new Dialogs()
+                .On<frmKarteEdit>(edit =>
+                {
+                    Assert.Equal(new object[] { new DateTime(2026, 2, 3), "100.0", "異音", 1, 2, new DateTime(2026, 2, 10), "30" },
+                        new object[] { edit.dtpTroubleDate.Value, edit.fbxTroubleOdd.Text, edit.txtTroubleOutline.Text,
+                            edit.cmbTroubleStatus.SelectedIndex, edit.cmbTroublePriority.SelectedIndex, edit.dtpRepairDate.Value, edit.fbxTotalCosts.Text });
+                    edit.txtTroubleOutline.Text = "";
+                    edit.txtRepairDetail.Text = "部品交換";
+                    Click(edit, "btnOK");
+                })
+                .Message("症状を入力", DialogResult.OK)
+                .On<frmKarteEdit>(edit =>
+                {
+                    Assert.Equal("部品交換", edit.txtRepairDetail.Text);
+                    edit.txtTroubleOutline.Text = "異音（再）";
+                    Click(edit, "btnOK");
+                })
+                .Run(() => Click(list, "btnEdit"));
+
+            KarteData saved = new KarteData();
+            ReadyVehicle(6).GetKarteData(0, saved);
+            Assert.Equal(new object[] { 3, "異音（再）", "部品交換", 1, 2 },
+                new object[] { saved.KarteID, saved.TroubleOutline, saved.RepairDetail, saved.TroubleStatus, saved.TroublePriority });
+        }
+    }
+}
