@@ -142,8 +142,10 @@ namespace ZenreTix
         /// </summary>
         private void DispGraph()
         {
-            this.gbxNenpi.SetDispInfo(this.dgvNenpi.FirstDisplayedScrollingRowIndex,
-                this.dgvNenpi.DisplayedRowCount(false), "km/L");
+            // 先頭の表示行は見出しのすぐ下の行で求める（Monoではスクロールしても
+            // FirstDisplayedScrollingRowIndex が更新されないため）。行が無ければ -1
+            int firstRow = this.dgvNenpi.HitTest(1, this.dgvNenpi.ColumnHeadersHeight + 2).RowIndex;
+            this.gbxNenpi.SetDispInfo(firstRow, this.dgvNenpi.DisplayedRowCount(false), "km/L");
             this.gbxNenpi.Invalidate();
         }
 
