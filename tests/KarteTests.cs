@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using NorriTix;
 using Xunit;
@@ -65,6 +66,23 @@ namespace ZenreTix.Tests
             ReadyVehicle(6).GetKarteData(0, saved);
             Assert.Equal(new object[] { 3, "異音（再）", "部品交換", 1, 2 },
                 new object[] { saved.KarteID, saved.TroubleOutline, saved.RepairDetail, saved.TroubleStatus, saved.TroublePriority });
+        }
+
+        [Fact]
+        public void OdometerAndCostColumnsSortAsNumbers()
+        {
+            Vehicle v = ReadyVehicle(6);
+            v.AddKarteData(0, DateTime.Today, 900, "a", "", 0, 0, "", DateTime.Today, 0, "", 0, 0, 900);
+            v.AddKarteData(1, DateTime.Today, 10000, "b", "", 0, 0, "", DateTime.Today, 0, "", 0, 0, 10000);
+            v.AddKarteData(2, DateTime.Today, 20, "c", "", 0, 0, "", DateTime.Today, 0, "", 0, 0, 20);
+            frmKarteList list = new frmKarteList(v);
+            list.Show();
+            VelbeTor grid = Find<VelbeTor>(list, "dgvKarte");
+
+            grid.Sort(grid.Columns[2], ListSortDirection.Descending);
+            Assert.Equal(new[] { "10000.0", "900.0", "20.0" }, new[] { Cell(grid, 0, 2), Cell(grid, 1, 2), Cell(grid, 2, 2) });
+            grid.Sort(grid.Columns[13], ListSortDirection.Ascending);
+            Assert.Equal(new[] { "20", "900", "10000" }, new[] { Cell(grid, 0, 13), Cell(grid, 1, 13), Cell(grid, 2, 13) });
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using NorriTix;
@@ -61,6 +62,22 @@ namespace ZenreTix.Tests
             new Dialogs().On<frmMaintenanceLogEdit>(edit => Click(edit, "btnCancel")).Run(() => Click(list, "btnAdd"));
 
             Assert.Equal(0, v.MaintenanceLogCount);
+        }
+
+        [Fact]
+        public void DistanceColumnSortsAsNumbers()
+        {
+            Vehicle v = ReadyVehicle(2);
+            v.AddMaintenanceLogData(0, "a", DateTime.Today, 900f, "");
+            v.AddMaintenanceLogData(1, "b", DateTime.Today, 10000f, "");
+            v.AddMaintenanceLogData(2, "c", DateTime.Today, 20f, "");
+            frmMaintenanceLogList list = new frmMaintenanceLogList(v);
+            list.Show();
+
+            VelbeTor grid = Find<VelbeTor>(list, "dgvMaintenanceLogList");
+            grid.Sort(grid.Columns[3], ListSortDirection.Descending);
+
+            Assert.Equal(new[] { "10000.0", "900.0", "20.0" }, new[] { Cell(grid, 0, 3), Cell(grid, 1, 3), Cell(grid, 2, 3) });
         }
 
         [Fact]
