@@ -23,7 +23,7 @@ namespace ZenreTix.Tests
                 edit.cmbTroubleStatus.SelectedIndex = 2;
                 edit.cmbTroublePriority.SelectedIndex = 1;
                 edit.fbxPartsCosts.Text = "4000";
-                edit.fbxRepairCosts.Text = "3000";
+                edit.fbxRepairCosts.Text = "3000.5";
                 edit.fbxTotalCosts.Text = "7000";
                 Click(edit, "btnOK");
             }).Run(() => Click(list, "btnAdd"));
@@ -31,7 +31,9 @@ namespace ZenreTix.Tests
             VelbeTor grid = Find<VelbeTor>(list, "dgvKarte");
             Assert.Equal(new[] { "20500.0", "ブレーキ鳴き", "完了", "通常", "4000", "3000", "7000" },
                 new[] { Cell(grid, 0, 2), Cell(grid, 0, 3), Cell(grid, 0, 5), Cell(grid, 0, 6), Cell(grid, 0, 11), Cell(grid, 0, 12), Cell(grid, 0, 13) });
-            Assert.Equal(1, ReadyVehicle(6).KarteCount);
+            KarteData saved = new KarteData();
+            ReadyVehicle(6).GetKarteData(0, saved);
+            Assert.Equal(3000, saved.RepairCosts);
         }
 
         [Fact]

@@ -279,7 +279,7 @@ namespace ZenreTix
             // Only the date part is kept, so the stored value has midnight as its time.
             DateTime troubleDate = new System.DateTime(karteEdit.dtpTroubleDate.Value.Year,
                 karteEdit.dtpTroubleDate.Value.Month, karteEdit.dtpTroubleDate.Value.Day);
-            // An empty numeric box is stored as 0. Non-empty text is converted as it stands.
+            // An empty numeric box is stored as 0. A cost keeps only its whole number, as 金額 does.
             float troubleOdd = 0;
             if (karteEdit.fbxTroubleOdd.Text != "")
             {
@@ -301,17 +301,17 @@ namespace ZenreTix
             int partsCosts = 0;
             if (karteEdit.fbxPartsCosts.Text != "")
             {
-                partsCosts = Convert.ToInt32(karteEdit.fbxPartsCosts.Text);
+                partsCosts = (int)Convert.ToSingle(karteEdit.fbxPartsCosts.Text);
             }
             int repairCosts = 0;
             if (karteEdit.fbxRepairCosts.Text != "")
             {
-                repairCosts = Convert.ToInt32(karteEdit.fbxRepairCosts.Text);
+                repairCosts = (int)Convert.ToSingle(karteEdit.fbxRepairCosts.Text);
             }
             int totalCosts = 0;
             if (karteEdit.fbxTotalCosts.Text != "")
             {
-                totalCosts = Convert.ToInt32(karteEdit.fbxTotalCosts.Text);
+                totalCosts = (int)Convert.ToSingle(karteEdit.fbxTotalCosts.Text);
             }
             crntVehicle.AddKarteData(crntRow, troubleDate, troubleOdd, troubleOutline,
                 troubleDetail, troubleStatus, troublePriority, troubleReason,
