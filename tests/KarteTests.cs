@@ -63,6 +63,7 @@ namespace ZenreTix.Tests
                     Click(edit, "btnOK");
                 })
                 .Run(() => Click(list, "btnEdit"));
+            EditAndDeleteIgnoreADeselectedRow(list, Find<VelbeTor>(list, "dgvKarte"));
 
             KarteData saved = new KarteData();
             ReadyVehicle(6).GetKarteData(0, saved);

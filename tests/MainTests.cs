@@ -89,6 +89,7 @@ namespace ZenreTix.Tests
                 Click(edit, "btnOK");
             }).Run(() => Click(main, "btnEdit"));
             Assert.Equal(new[] { "1", "300.0", "15.00" }, new[] { Cell(grid, 1, 0), Cell(grid, 1, 3), Cell(grid, 1, 6) });
+            EditAndDeleteIgnoreADeselectedRow(main, grid);
 
             SelectRow(grid, 0);
             new Dialogs().Message("削除", DialogResult.Yes).Run(() => Click(main, "btnDelete"));
@@ -147,6 +148,36 @@ namespace ZenreTix.Tests
                     inDot = orange;
                 }
                 return dots;
+            }
+        }
+
+        [Fact]
+        public void GraphScaleOverAWideRangeStillHasAtMostEightLines()
+        {
+            GraphBox graph = new GraphBox();
+            graph.Size = new Size(600, 200);
+            graph.AddElement("a", 0);
+            graph.AddElement("b", 200);
+            graph.AddElement("c", 1000);
+            graph.SetDispInfo(0, 3, "km/L");
+            using (Bitmap bmp = new Bitmap(graph.Width, graph.Height))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    graph.DrawGraph(g);
+                }
+                // A scale line is a dashed row of gray across the plot.
+                int lines = 0;
+                for (int y = 0; y < bmp.Height; y++)
+                {
+                    int gray = 0;
+                    for (int x = 0; x < bmp.Width; x++)
+                    {
+                        gray += bmp.GetPixel(x, y).ToArgb() == Color.DarkGray.ToArgb() ? 1 : 0;
+                    }
+                    lines += gray > bmp.Width / 4 ? 1 : 0;
+                }
+                Assert.Equal(8, lines);
             }
         }
 

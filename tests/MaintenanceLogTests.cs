@@ -65,6 +65,18 @@ namespace ZenreTix.Tests
         }
 
         [Fact]
+        public void ADeselectedRowIsNeitherEditedNorDeleted()
+        {
+            Vehicle v = ReadyVehicle(2);
+            v.AddMaintenanceLogData(0, "a", DateTime.Today, 900f, "");
+            frmMaintenanceLogList list = new frmMaintenanceLogList(v);
+            list.Show();
+
+            EditAndDeleteIgnoreADeselectedRow(list, Find<VelbeTor>(list, "dgvMaintenanceLogList"));
+            Assert.Equal(1, ReadyVehicle(2).MaintenanceLogCount);
+        }
+
+        [Fact]
         public void DistanceColumnSortsAsNumbers()
         {
             Vehicle v = ReadyVehicle(2);

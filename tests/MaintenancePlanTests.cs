@@ -84,6 +84,7 @@ namespace ZenreTix.Tests
                     Click(edit, "btnOK");
                 })
                 .Run(() => Click(list, "btnEdit"));
+            EditAndDeleteIgnoreADeselectedRow(list, grid);
 
             MaintenancePlanData saved = new MaintenancePlanData();
             ReadyVehicle(1).GetMaintenancePlanData(0, saved);

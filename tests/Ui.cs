@@ -56,6 +56,23 @@ namespace ZenreTix.Tests
             grid.CurrentCell = grid.Rows[row].Cells[1];
         }
 
+        /// <summary>
+        /// Deselects the first row, as a Ctrl+click on it does, while it stays the current row; then
+        /// edit and delete must do nothing.
+        /// </summary>
+        protected static void EditAndDeleteIgnoreADeselectedRow(Form form, DataGridView grid)
+        {
+            SelectRow(grid, 0);
+            grid.Rows[0].Selected = false;
+            int rows = grid.Rows.Count;
+            new Dialogs().Run(() =>
+            {
+                Click(form, "btnEdit");
+                Click(form, "btnDelete");
+            });
+            Assert.Equal(rows, grid.Rows.Count);
+        }
+
         protected static string Cell(DataGridView grid, int row, int column)
         {
             return grid.Rows[row].Cells[column].Value.ToString();

@@ -65,6 +65,7 @@ namespace ZenreTix.Tests
             }).Run(() => Click(select, "btnEdit"));
             Assert.Equal(new[] { "0", "ビートR", "1", "シビック" },
                 new[] { Cell(grid, 0, 0), Cell(grid, 0, 1), Cell(grid, 1, 0), Cell(grid, 1, 1) });
+            EditAndDeleteIgnoreADeselectedRow(select, grid);
 
             SelectRow(grid, 0);
             new Dialogs().Message("削除", DialogResult.No).Run(() => Click(select, "btnDelete"));

@@ -147,11 +147,12 @@ namespace NorriTix
 				minVal--;
 			}
 
-			// Finds the smallest step j (1..99) and line count i (2..8) where minVal + j*(i-1)
-			// reaches maxVal. maxVal is then raised to the top line. Example: min 0, max 15 gives
-			// step 3 with 6 lines, 0..15.
+			// Finds the smallest step j and line count i (2..8) where minVal + j*(i-1) reaches
+			// maxVal. maxVal is then raised to the top line. Example: min 0, max 15 gives step 3
+			// with 6 lines, 0..15. No step below (maxVal - minVal) / 7 can reach it in 8 lines, so
+			// the search starts there.
 			labelDispReady = false;
-			for (j = 1; j < 100; j++)
+			for (j = Math.Max(1, (maxVal - minVal) / 7); j < Int32.MaxValue - 1; j++)
 			{
 				for (i = 2; i <= 8; i++)
 				{

@@ -194,7 +194,7 @@ namespace ZenreTix
         private void btnAddEdit_Click(object sender, EventArgs e)
         {
             // Editing needs a selected row. Adding does not, so the Add button skips this check.
-            if (sender != btnAdd && this.dgvKarte.CurrentRow == null)
+            if (sender != btnAdd && this.dgvKarte.SelectedRows.Count == 0)
             {
                 return;
             }
@@ -330,7 +330,7 @@ namespace ZenreTix
         /// <param name="e">event</param>
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (this.dgvKarte.CurrentRow == null)
+            if (this.dgvKarte.SelectedRows.Count == 0)
             {
                 return;
             }
@@ -369,8 +369,8 @@ namespace ZenreTix
         /// <param name="e">event</param>
         private void dgvKarte_SelectionChanged(object sender, EventArgs e)
         {
-            // Any change of selection enables both buttons. The handlers still check CurrentRow
-            // before acting.
+            // Any change of selection enables both buttons. The handlers still check that a row
+            // is selected before acting.
             this.btnEdit.Enabled = true;
             this.btnDelete.Enabled = true;
         }

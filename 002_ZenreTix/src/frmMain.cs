@@ -221,7 +221,7 @@ namespace ZenreTix
         /// <param name="e">event</param>
         private void btnAddEdit_Click(object sender, EventArgs e)
         {
-            if (sender != btnAdd && this.dgvNenpi.CurrentRow == null)
+            if (sender != btnAdd && this.dgvNenpi.SelectedRows.Count == 0)
             {
                 return;
             }
@@ -318,7 +318,7 @@ namespace ZenreTix
         /// <param name="e">event</param>
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (this.dgvNenpi.CurrentRow == null)
+            if (this.dgvNenpi.SelectedRows.Count == 0)
             {
                 return;
             }

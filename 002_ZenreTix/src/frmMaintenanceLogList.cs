@@ -273,7 +273,7 @@ namespace ZenreTix
 			// 行未選択時は無視
 			if( sender != btnAdd )
 			{
-				if( dgvMaintenanceLogList.CurrentRow == null )
+				if( dgvMaintenanceLogList.SelectedRows.Count == 0 )
 				{
 					return;
 				}
@@ -309,8 +309,10 @@ namespace ZenreTix
 				// [列2]実施日
 				frmMaintenanceLogEdit.dtpDate.Value = DateTime.Parse( dgvMaintenanceLogList.SelectedRows[0].Cells[2].Value.ToString() );
 
-				// [列3]実施距離
-				frmMaintenanceLogEdit.fbxOdd.Text = dgvMaintenanceLogList.SelectedRows[0].Cells[3].Value.ToString();
+				// [列3]実施距離（一覧は小数1桁に丸めて表示しているので、記録の値を使う）
+				MaintenanceLogData logData = new MaintenanceLogData();
+				crntVehicle.GetMaintenanceLogData( crntVehicle.SearchMaintenanceLogData( logID ), logData );
+				frmMaintenanceLogEdit.fbxOdd.Text = logData.ExecuteOdd.ToString();
 
 				// [列4]メモ
 				frmMaintenanceLogEdit.txtMemo.Text = dgvMaintenanceLogList.SelectedRows[0].Cells[4].Value.ToString();
@@ -394,7 +396,7 @@ namespace ZenreTix
 		private void btnDelete_Click(object sender, System.EventArgs e)
 		{
 			// 行未選択時は無視
-			if( dgvMaintenanceLogList.CurrentRow == null )
+			if( dgvMaintenanceLogList.SelectedRows.Count == 0 )
 			{
 				return;
 			}
@@ -431,8 +433,8 @@ namespace ZenreTix
 		{
 			// 編集、削除ボタンを有効にする
 			btnEdit.Enabled = true;
-			// Any selection change enables both buttons. The handlers still check CurrentRow for
-			// null.
+			// Any selection change enables both buttons. The handlers still check that a row is
+			// selected.
 			btnDelete.Enabled = true;
 		}
 

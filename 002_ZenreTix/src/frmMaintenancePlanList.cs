@@ -206,7 +206,7 @@ namespace ZenreTix
         private void btnAddEdit_Click(object sender, EventArgs e)
         {
             // 編集時はレコードが無いと効かない
-            if (sender != btnAdd && dgvMaintenancePlanList.CurrentRow == null)
+            if (sender != btnAdd && dgvMaintenancePlanList.SelectedRows.Count == 0)
             {
                 return;
             }
@@ -336,7 +336,7 @@ namespace ZenreTix
         {
             // This check is also reached from the Delete key, whether or not the button is
             // enabled.
-            if ( dgvMaintenancePlanList.CurrentRow == null )
+            if ( dgvMaintenancePlanList.SelectedRows.Count == 0 )
             {
                 return;
             }

@@ -395,8 +395,8 @@ namespace ZenreTix
 
         private void btnAddEdit_Click(object sender, EventArgs e)
         {
-            // Edit needs a current row; Add does not.
-            if (sender == btnEdit && dgvVehicle.CurrentRow == null) return;
+            // Edit needs a selected row; Add does not.
+            if (sender == btnEdit && dgvVehicle.SelectedRows.Count == 0) return;
             Int32 vehicleid = GetVehicleID();
             // For Edit, the ID comes from hidden column 0 of the selected row, overwriting the
             // newly allocated one; for Add, the allocated ID is kept. RESULT_FAILURE doubles as
@@ -474,7 +474,7 @@ namespace ZenreTix
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (dgvVehicle.CurrentRow == null) return;
+            if (dgvVehicle.SelectedRows.Count == 0) return;
 
             DialogResult r = MessageBox.Show("削除してよろしいですか？", "NS燃費", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
             // No is the default button, so pressing Enter in the prompt does not delete.
